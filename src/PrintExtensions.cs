@@ -65,7 +65,6 @@ namespace SilverlightApplication1
         public static void Print(this UIElement source, string documentName)
         {
             PrintDocument doc = new PrintDocument();
-            doc.DocumentName = documentName;
             double offsetY = 0;
             double totalHeight = 0;
 
@@ -96,7 +95,7 @@ namespace SilverlightApplication1
                 e.HasMorePages = offsetY <= totalHeight;
             };
 
-            doc.Print();
+            doc.Print(documentName);
         }
     }
 }
