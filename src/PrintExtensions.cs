@@ -90,9 +90,9 @@ namespace SilverlightApplication1
                 // offsets 0, 400 and 800 are printed.
                 offsetY += e.PrintableArea.Height;
 
-                // Printing continues while the offset is within the content, so a page is always
-                // printed even when the height is zero.
-                e.HasMorePages = offsetY <= totalHeight;
+                // Printing continues while the offset is still inside the content, so no blank page
+                // follows content that fills its last page exactly; the first page always prints.
+                e.HasMorePages = offsetY < totalHeight;
             };
 
             doc.Print(documentName);
