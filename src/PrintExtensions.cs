@@ -68,9 +68,7 @@ namespace SilverlightApplication1
             double offsetY = 0;
             double totalHeight = 0;
 
-            Canvas canvas = new Canvas
-                                {
-                                };
+            Canvas canvas = new Canvas();
             // The source is placed on a canvas so each page can shift it upward with Canvas.Top.
             canvas.Children.Add(source);
            
